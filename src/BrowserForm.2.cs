@@ -262,7 +262,7 @@ public partial class BrowserForm : Form
             if (url != "" && Owner.ᝢᙊ.TryAdd(url, false))
             {
                 int r = Owner.ᙏᙊ.Rows.Add();
-                Owner.ᙏᙊ[StringConstants.de, r].Value = Owner.ឝᙊ.Text;
+                Owner.ᙏᙊ[StringConstants.de, r].Value = Owner.webBrowserToolStripTextBox.Text;
                 foreach (KeyValuePair<string, string> col in Owner.ᝠᙊ)
                 {
                     // The pipe replacement happens before ᡓᙉ, so ᡓᙉ receives the replaced text.
@@ -343,10 +343,10 @@ public partial class BrowserForm : Form
             }
         }
         internal void RefreshCount() {
-            Owner.azm.Text = StringConstants.dq + Owner.ᙏᙊ.RowCount.ToString();
+            Owner.lblSummary.Text = StringConstants.dq + Owner.ᙏᙊ.RowCount.ToString();
             // This fires on every refresh while the row count is at or above the limit, not just
-            // once. For example, with ᥒᙉ = 100 and ᥦᙉ.ᡂᙂ = 50, ᡵᙉ runs from 150 rows on.
-            if (Owner.ᙏᙊ.RowCount >= Owner.ᥒᙉ + Owner.ᥦᙉ.ᡂᙂ)
+            // once. For example, with ᥒᙉ = 100 and ᥦᙉ.Total = 50, ᡵᙉ runs from 150 rows on.
+            if (Owner.ᙏᙊ.RowCount >= Owner.ᥒᙉ + Owner.ᥦᙉ.Total)
             {
                 Owner.ᡵᙉ();
             }

@@ -199,7 +199,6 @@ public partial class BrowserForm : Form {
         // 
         // splitContainer1.Panel2.toolStripContainer1.BottomToolStripPanel
         // 
-        toolStripContainer1.BottomToolStripPanel.BackColor = Color.Transparent;
         toolStripContainer1.BottomToolStripPanel.Enabled = false;
         toolStripContainer1.BottomToolStripPanelVisible = false;
         // 
