@@ -77,6 +77,7 @@ public partial class BrowserForm : Form
         ᙙᙊ = "";
         label11.Text = toolStripStatusLabel2.Text = "";
         LayoutPanes();
+        ActiveControl = webBrowserToolStripTextBox.Control;
         worker.RunWorkerAsync();
     }
 
@@ -185,6 +186,7 @@ public partial class BrowserForm : Form
         Rectangle left = splitContainer1.Panel1.ClientRectangle;
         panelTransperent.Bounds = new Rectangle((left.Width - pMessage.Width) / 2 - 2, (left.Height - pMessage.Height) / 2 - 2, pMessage.Width + 4, pMessage.Height + 4);
         webBrowserToolStripTextBox.Width = Math.Max(100, toolStripContainer1.Width - toolBack.Width - toolForward.Width - toolGo.Width - 20);
+        webBrowserToolStrip.PerformLayout();
         btnImportURLs.Top = statusStrip1.Top + (statusStrip1.Height - btnImportURLs.Height) / 2;
     }
 

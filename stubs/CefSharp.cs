@@ -6,6 +6,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Text;
 using System.Threading;
@@ -148,7 +149,9 @@ namespace CefSharp.WinForms
             }
             HtmlAgilityPack.HtmlDocument doc = new HtmlAgilityPack.HtmlDocument();
             doc.LoadHtml(source);
-            string text = error ?? HtmlEntity.DeEntitize(doc.DocumentNode.InnerText).Trim();
+            string text = error ?? string.Join(Environment.NewLine, doc.DocumentNode.Descendants("#text")
+                .Where(n => n.ParentNode.Name != "script" && n.ParentNode.Name != "style" && n.InnerText.Trim() != "")
+                .Select(n => HtmlEntity.DeEntitize(n.InnerText.Trim())));
             try
             {
                 if (IsHandleCreated) BeginInvoke(new Action(() => view.Text = text)); else view.Text = text;
