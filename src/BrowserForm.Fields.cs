@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using CefSharp.WinForms;
 
 public partial class BrowserForm : Form
 {
