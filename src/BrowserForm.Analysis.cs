@@ -136,10 +136,13 @@ public partial class BrowserForm : Form
 
     private void SetThreads(int count)
     {
-        threads = Math.Max(1, Math.Min(10, count));
+        threads = ThreadBound(count);
         label19.Text = "Threads: " + threads;
         SaveSettings();
     }
+
+    /// <summary>The thread buttons keep 1 to 10 loading browsers.</summary>
+    private static int ThreadBound(int count) { return Math.Max(1, Math.Min(10, count)); }
 
     private void okToolStripMenuItem_Click(object sender, EventArgs e)
     {
@@ -156,7 +159,8 @@ public partial class BrowserForm : Form
     {
         try
         {
-            Process.Start(Path.GetDirectoryName(OutputFile(ResultsName)));
+            Directory.CreateDirectory(outputFolder);
+            Process.Start(outputFolder);
         }
         catch (Exception ex)
         {

@@ -97,7 +97,7 @@ public partial class BrowserForm : Form
             switch (line.Substring(0, Math.Max(split, 0)))
             {
                 case "OutputFolder": outputFolder = value; break;
-                case "Threads": int.TryParse(value, out threads); threads = Math.Max(1, Math.Min(10, threads)); break;
+                case "Threads": int.TryParse(value, out threads); threads = ThreadBound(threads); break;
                 case "StartScript": startScript = value; break;
                 case "StopScript": stopScript = value; break;
             }
