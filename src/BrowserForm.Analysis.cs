@@ -10,12 +10,12 @@ using System.Windows.Forms;
 
 public partial class BrowserForm : Form
 {
-    private List<BrowserJob> ᙠᙊ = new List<BrowserJob>();
+    private List<BrowserJob> browserJobs = new List<BrowserJob>();
     private ConcurrentQueue<string> queue = new ConcurrentQueue<string>();
     private readonly List<string> errorUrls = new List<string>();
-    /// <summary>The run's statistics; ᥒᙉ is the grid's row count when the run started.</summary>
-    internal Statistics ᥦᙉ = new Statistics();
-    internal int ᥒᙉ;
+    /// <summary>The run's statistics; rowsBeforeRun is the grid's row count when the run started.</summary>
+    internal Statistics runStatistics = new Statistics();
+    internal int rowsBeforeRun;
     private volatile bool stopping;
     private bool running;
 
@@ -31,35 +31,35 @@ public partial class BrowserForm : Form
     private void StartRun(IEnumerable<string> list)
     {
         if (kworker.IsBusy) return;
-        ᥦᙉ = new Statistics();
+        runStatistics = new Statistics();
         queue = new ConcurrentQueue<string>();
         HashSet<string> keys = new HashSet<string>();
         foreach (string url in list.Where(u => u.Trim() != ""))
         {
-            if (keys.Add(ᡀ(url))) queue.Enqueue(url.Trim()); else ᥦᙉ.Skipped++;
+            if (keys.Add(UrlKey(url))) queue.Enqueue(url.Trim()); else runStatistics.Skipped++;
         }
         if (queue.IsEmpty)
         {
             toolStripStatusLabel2.Text = "There are no URLs to analyze.";
             return;
         }
-        ᥦᙉ.Total = queue.Count;
-        ᥒᙉ = ᙏᙊ.RowCount;
-        ᙖᙊ.Clear();
+        runStatistics.Total = queue.Count;
+        rowsBeforeRun = resultsGrid.RowCount;
+        analyzedPageKeys.Clear();
         errorUrls.Clear();
-        ᙠᙊ.ForEach(job => job.Browser.Dispose());
-        ᙠᙊ = Enumerable.Range(0, threads).Select(i => new BrowserJob(i, queue)).ToList();
+        browserJobs.ForEach(job => job.Browser.Dispose());
+        browserJobs = Enumerable.Range(0, threads).Select(i => new BrowserJob(i, queue)).ToList();
         stopping = false;
         running = true;
         toolAnalysis.Enabled = false;
         toolCancel.Enabled = true;
-        toolStripStatusLabel2.Text = "Analyzing " + ᥦᙉ.Total + " URLs";
+        toolStripStatusLabel2.Text = "Analyzing " + runStatistics.Total + " URLs";
         kworker.RunWorkerAsync();
     }
 
     private void kworker_DoWork(object sender, DoWorkEventArgs e)
     {
-        List<Thread> loaders = ᙠᙊ.Select(job => new Thread(() => RunJob(job)) { IsBackground = true }).ToList();
+        List<Thread> loaders = browserJobs.Select(job => new Thread(() => RunJob(job)) { IsBackground = true }).ToList();
         loaders.ForEach(t => t.Start());
         loaders.ForEach(t => t.Join());
     }
@@ -76,10 +76,10 @@ public partial class BrowserForm : Form
         }
     }
 
-    private void kworker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) { ᡵᙉ(); }
+    private void kworker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) { EndRun(); }
 
-    /// <summary>Reads a loaded page into ᝠᙊ and writes its row on the form's thread.</summary>
-    private void bbm(BrowserJob job)
+    /// <summary>Reads a loaded page into pageValues and writes its row on the form's thread.</summary>
+    private void ReadPage(BrowserJob job)
     {
         if (job == null) return;
         Dictionary<string, string> values = ReadItems(job.Source);
@@ -92,14 +92,14 @@ public partial class BrowserForm : Form
             }).ContinueWith(state.OnTextTaskCompleted);
         }
         Invoke(new Action(() => {
-            ᝠᙊ = values;
+            pageValues = values;
             BrowserRowWriter writer = new BrowserRowWriter { Owner = this, browerNumber = job.Number };
             writer.UpdateRow();
-            if (job.Error == null) ᥦᙉ.Found++; else { ᥦᙉ.Failed++; errorUrls.Add(job.bjf()); }
+            if (job.Error == null) runStatistics.Found++; else { runStatistics.Failed++; errorUrls.Add(job.CurrentAddress()); }
             if (job._currentRowNUmber != -1)
             {
-                ᙏᙊ.Rows[job._currentRowNUmber].Tag = job.Error == null;
-                ColourRow(ᙏᙊ.Rows[job._currentRowNUmber]);
+                resultsGrid.Rows[job._currentRowNUmber].Tag = job.Error == null;
+                ColourRow(resultsGrid.Rows[job._currentRowNUmber]);
             }
             writer.RefreshCount();
         }));
@@ -107,20 +107,20 @@ public partial class BrowserForm : Form
     }
 
     /// <summary>Ends a run, once: stops the threads and writes the results and the error list.</summary>
-    private void ᡵᙉ()
+    private void EndRun()
     {
         if (!running) return;
         running = false;
         stopping = true;
-        File.WriteAllLines(OutputFile(ResultsName), new[] { ᙏᙊ.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText) }
-            .Concat(ᙏᙊ.Rows.Cast<DataGridViewRow>().Select(r => r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value))))
+        File.WriteAllLines(OutputFile(ResultsName), new[] { resultsGrid.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText) }
+            .Concat(resultsGrid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value))))
             .Select(fields => string.Join(",", fields.Select(f => "\"" + f.Replace("\"", "\"\"") + "\""))));
         File.WriteAllLines(OutputFile(ErrorListName), errorUrls);
-        lTotalCompleted.Text = "Completed: " + ᥦᙉ.Found;
-        lTotalIncomplete.Text = "Not Completed: " + ᥦᙉ.Failed;
+        lTotalCompleted.Text = "Completed: " + runStatistics.Found;
+        lTotalIncomplete.Text = "Not Completed: " + runStatistics.Failed;
         toolAnalysis.Enabled = true;
         toolCancel.Enabled = false;
-        toolStripStatusLabel2.Text = "Analysis ended: " + ᥦᙉ.Found + " loaded, " + ᥦᙉ.Failed + " failed, " + ᥦᙉ.Skipped + " repeats skipped";
+        toolStripStatusLabel2.Text = "Analysis ended: " + runStatistics.Found + " loaded, " + runStatistics.Failed + " failed, " + runStatistics.Skipped + " repeats skipped";
     }
 
     private void toolCancel_Click(object sender, EventArgs e)

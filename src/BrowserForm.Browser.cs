@@ -27,7 +27,7 @@ public partial class BrowserForm : Form
     private void ToolForward_Click(object sender, EventArgs e) { browser.Forward(); }
 
     /// <summary>The key of the page open in the visible browser.</summary>
-    private string bbu() { return ᡀ(browser.Address ?? ""); }
+    private string CurrentPageKey() { return UrlKey(browser.Address ?? ""); }
 
     private void OnBrowserLoading(LoadingStateChangedEventArgs e)
     {
@@ -36,7 +36,7 @@ public partial class BrowserForm : Form
         toolForward.Enabled = e.CanGoForward;
         if (e.IsLoading || !rowPending) return;
         rowPending = false;
-        ᝠᙊ = ReadItems(browser.GetSourceAsync().Result);
+        pageValues = ReadItems(browser.GetSourceAsync().Result);
         BrowserRowWriter writer = new BrowserRowWriter { Owner = this };
         writer.AddRow();
         writer.RefreshCount();

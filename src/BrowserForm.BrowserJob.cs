@@ -7,7 +7,7 @@ using CefSharp.WinForms;
 public partial class BrowserForm : Form
 {
     /// <summary>
-    /// One loading browser of a run, not shown. bjl() takes the next URL of the run's queue,
+    /// One loading browser of a run, not shown. LoadNext() takes the next URL of the run's queue,
     /// loads it and waits for the load to end.
     /// </summary>
     private sealed class BrowserJob
@@ -30,10 +30,10 @@ public partial class BrowserForm : Form
             Browser.LoadingStateChanged += (s, e) => { if (!e.IsLoading) loaded.Set(); };
         }
 
-        internal string bjf() { return address; }
+        internal string CurrentAddress() { return address; }
 
         /// <summary>Loads the next URL of the queue; null when the queue is empty.</summary>
-        internal BrowserJob bjl()
+        internal BrowserJob LoadNext()
         {
             string url;
             if (!queue.TryDequeue(out url)) return null;

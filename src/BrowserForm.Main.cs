@@ -12,12 +12,12 @@ public partial class BrowserForm : Form
 {
     /// <summary>The plain settings file: one key=value line each, the value escaped as in a URI.</summary>
     internal static string SettingsPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "ASTWebExtractor", "settings.txt");
-    internal DataGridView ᙏᙊ;
+    internal DataGridView resultsGrid;
     internal ChromiumWebBrowser browser;
-    private List<Item> ᝂᙊ = new List<Item>();
-    private Dictionary<string, string> ᝠᙊ = new Dictionary<string, string>();
-    private ConcurrentDictionary<string, bool> ᝢᙊ = new ConcurrentDictionary<string, bool>();
-    private ConcurrentDictionary<string, bool> ᙖᙊ = new ConcurrentDictionary<string, bool>();
+    private List<Item> seoItems = new List<Item>();
+    private Dictionary<string, string> pageValues = new Dictionary<string, string>();
+    private ConcurrentDictionary<string, bool> openedPageKeys = new ConcurrentDictionary<string, bool>();
+    private ConcurrentDictionary<string, bool> analyzedPageKeys = new ConcurrentDictionary<string, bool>();
     internal string outputFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), "ASTWebExtractor");
     internal int threads = 2;
     internal string startScript = "";
@@ -28,8 +28,8 @@ public partial class BrowserForm : Form
     public BrowserForm()
     {
         InitializeComponent();
-        ᙏᙊ = new DataGridView { Dock = DockStyle.Fill, AllowUserToAddRows = false, ReadOnly = true, RowHeadersVisible = false, BackgroundColor = SystemColors.Window };
-        splitContainer1.Panel1.Controls.Add(ᙏᙊ);
+        resultsGrid = new DataGridView { Dock = DockStyle.Fill, AllowUserToAddRows = false, ReadOnly = true, RowHeadersVisible = false, BackgroundColor = SystemColors.Window };
+        splitContainer1.Panel1.Controls.Add(resultsGrid);
         panelTransperent.Visible = false;
         panelTransperent.BringToFront();
         browser = new ChromiumWebBrowser("") { Dock = DockStyle.Fill };
@@ -52,7 +52,7 @@ public partial class BrowserForm : Form
     }
 
     /// <summary>The text the start script last returned, shown in label10.</summary>
-    internal string ᙙᙊ
+    internal string ScriptResult
     {
         get { return scriptResult; }
         set { scriptResult = value; label10.Text = value; }
@@ -61,20 +61,20 @@ public partial class BrowserForm : Form
     private void Form1_Load(object sender, EventArgs e)
     {
         LoadSettings();
-        ᝂᙊ = new List<Item> {
+        seoItems = new List<Item> {
             new Item { Name = "Title", Code = "//title" },
             new Item { Name = "Description", Code = "//meta[@name='description']" },
             new Item { Name = "Keywords", Code = "//meta[@name='keywords']" },
             new Item { Name = "H1", Code = "//h1" } };
-        ᙏᙊ.Columns.Add(StringConstants.de, "URL");
-        foreach (Item item in ᝂᙊ)
+        resultsGrid.Columns.Add(StringConstants.de, "URL");
+        foreach (Item item in seoItems)
         {
-            ᙏᙊ.Columns.Add(item.Name, item.Name);
+            resultsGrid.Columns.Add(item.Name, item.Name);
         }
-        ᙏᙊ.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+        resultsGrid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
         new BrowserRowWriter { Owner = this }.RefreshCount();
         label19.Text = "Threads: " + threads;
-        ᙙᙊ = "";
+        ScriptResult = "";
         label11.Text = toolStripStatusLabel2.Text = "";
         LayoutPanes();
         ActiveControl = webBrowserToolStripTextBox.Control;
@@ -83,7 +83,7 @@ public partial class BrowserForm : Form
 
     private void Form1_FormClosing(object sender, FormClosingEventArgs e)
     {
-        ᡵᙉ();
+        EndRun();
         SaveSettings();
     }
 
@@ -115,7 +115,7 @@ public partial class BrowserForm : Form
     }
 
     /// <summary>A URL's key: trimmed, lower case, no trailing "/".</summary>
-    private string ᡀ(string url)
+    private string UrlKey(string url)
     {
         return url.Trim().ToLower().TrimEnd('/');
     }
@@ -126,7 +126,7 @@ public partial class BrowserForm : Form
         HtmlAgilityPack.HtmlDocument page = new HtmlAgilityPack.HtmlDocument();
         page.LoadHtml(source ?? "");
         Dictionary<string, string> values = new Dictionary<string, string>();
-        foreach (Item item in ᝂᙊ)
+        foreach (Item item in seoItems)
         {
             IEnumerable<HtmlNode> nodes = page.DocumentNode.SelectNodes(item.Code) ?? Enumerable.Empty<HtmlNode>();
             values[item.Name] = string.Join("|", nodes.Select(n => HtmlEntity.DeEntitize(n.Name == "meta" ? n.GetAttributeValue("content", "") : n.InnerText).Trim()));
@@ -134,7 +134,7 @@ public partial class BrowserForm : Form
         return values;
     }
 
-    private string ᡓᙉ(ItemDetails details, string value)
+    private string FormatValue(ItemDetails details, string value)
     {
         return string.Format(details.Format, value);
     }
@@ -149,7 +149,7 @@ public partial class BrowserForm : Form
         highlight = !highlight;
         btnHighlight.Text = highlight ? "Hi&ghlight off" : "Hi&ghlight on";
         btnHighlight.ToolTipText = highlight ? "Toggle highlighting off" : "Toggle highlighting on";
-        foreach (DataGridViewRow row in ᙏᙊ.Rows)
+        foreach (DataGridViewRow row in resultsGrid.Rows)
         {
             ColourRow(row);
         }

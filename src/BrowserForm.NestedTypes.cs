@@ -212,7 +212,7 @@ public partial class BrowserForm : Form
     {
         public BrowserJob Job;
         public BrowserForm Form;
-        internal void Run() { Form.bbm(Job.bjl()); }
+        internal void Run() { Form.ReadPage(Job.LoadNext()); }
     }
     private sealed class ItemCodeClosure
     {
@@ -252,28 +252,29 @@ public partial class BrowserForm : Form
     {
         public BrowserForm Owner;
         /// <summary>
-        /// This is the index into ᙠᙊ of the browser whose row UpdateRow writes.
+        /// This is the index into browserJobs of the browser whose row UpdateRow writes.
         /// </summary>
         public int browerNumber;
         internal void AddRow() {
-            string url = Owner.bbu();
-            // The empty check runs first, so an empty URL never becomes a key in ᝢᙊ and never adds
-            // a row. A row is added only when TryAdd accepts the URL.
-            if (url != "" && Owner.ᝢᙊ.TryAdd(url, false))
+            string url = Owner.CurrentPageKey();
+            // The empty check runs first, so an empty URL never becomes a key in openedPageKeys and
+            // never adds a row. A row is added only when TryAdd accepts the URL.
+            if (url != "" && Owner.openedPageKeys.TryAdd(url, false))
             {
-                int r = Owner.ᙏᙊ.Rows.Add();
-                Owner.ᙏᙊ[StringConstants.de, r].Value = Owner.webBrowserToolStripTextBox.Text;
-                foreach (KeyValuePair<string, string> col in Owner.ᝠᙊ)
+                int r = Owner.resultsGrid.Rows.Add();
+                Owner.resultsGrid[StringConstants.de, r].Value = Owner.webBrowserToolStripTextBox.Text;
+                foreach (KeyValuePair<string, string> col in Owner.pageValues)
                 {
-                    // The pipe replacement happens before ᡓᙉ, so ᡓᙉ receives the replaced text.
+                    // The pipe replacement happens before FormatValue, so FormatValue receives the
+                    // replaced text.
                     string cv = col.Value.Replace("|", StringConstants.dg);
                     // The column key is trimmed for matching, but Name is compared as it stands.
                     // The grid cell below is still addressed with the untrimmed key.
-                    foreach (Item t in Owner.ᝂᙊ.Where(x => x.Name == col.Key.Trim()))
+                    foreach (Item t in Owner.seoItems.Where(x => x.Name == col.Key.Trim()))
                     {
                         if (t.HasExtra)
                         {
-                            cv = Owner.ᡓᙉ(t.Details, cv);
+                            cv = Owner.FormatValue(t.Details, cv);
                             // Only the first matching item with HasExtra transforms the value.
                             // Matches without HasExtra leave it unchanged.
                             break;
@@ -281,55 +282,55 @@ public partial class BrowserForm : Form
                     }
                     // Only the exact Environment.NewLine sequence ("\r\n" on Windows) is removed.
                     // Semicolons become commas, so "a;b\r\nc" is stored as "a,bc".
-                    Owner.ᙏᙊ[col.Key, r].Value = cv.Length>0? cv.Replace(Environment.NewLine, "").Replace(";", ","): "";
+                    Owner.resultsGrid[col.Key, r].Value = cv.Length>0? cv.Replace(Environment.NewLine, "").Replace(";", ","): "";
                 }
             }
         }
         internal void UpdateRow() {
-            // The dedup key is the ᡀ result, but the row shows the raw bjf() value.
-            string url = Owner.ᡀ(Owner.ᙠᙊ[browerNumber].bjf());
+            // The dedup key is the UrlKey result, but the row shows the raw CurrentAddress() value.
+            string url = Owner.UrlKey(Owner.browserJobs[browerNumber].CurrentAddress());
             // Only the first call for a URL that TryAdd accepts writes every column. Later calls
             // for that URL go to the else branch, which only fills in values.
-            if (Owner.ᙖᙊ.TryAdd(url, false))
+            if (Owner.analyzedPageKeys.TryAdd(url, false))
             {
                 // -1 means this browser has no row yet. The row index is then kept on the browser,
                 // so later updates for it land on the same row.
-                if (Owner.ᙠᙊ[browerNumber]._currentRowNUmber == -1)
+                if (Owner.browserJobs[browerNumber]._currentRowNUmber == -1)
                 {
-                    Owner.ᙠᙊ[browerNumber]._currentRowNUmber = Owner.ᙏᙊ.Rows.Add();
+                    Owner.browserJobs[browerNumber]._currentRowNUmber = Owner.resultsGrid.Rows.Add();
                 }
-                Owner.ᙏᙊ[StringConstants.dh, Owner.ᙠᙊ[browerNumber]._currentRowNUmber].Value = Owner.ᙠᙊ[browerNumber].bjf();
-                foreach (KeyValuePair<string, string> col in Owner.ᝠᙊ)
+                Owner.resultsGrid[StringConstants.dh, Owner.browserJobs[browerNumber]._currentRowNUmber].Value = Owner.browserJobs[browerNumber].CurrentAddress();
+                foreach (KeyValuePair<string, string> col in Owner.pageValues)
                 {
                     string cv = col.Value.Replace("|", StringConstants.dj);
-                    foreach (Item t in Owner.ᝂᙊ.Where(x => x.Name == col.Key.Trim()))
+                    foreach (Item t in Owner.seoItems.Where(x => x.Name == col.Key.Trim()))
                     {
                         if (t.HasExtra)
                         {
-                            cv = Owner.ᡓᙉ(t.Details, cv);
+                            cv = Owner.FormatValue(t.Details, cv);
                             break;
                         }
                     }
                     // Values are written here without the newline and semicolon replacement that
                     // AddRow applies.
-                    Owner.ᙏᙊ[col.Key, Owner.ᙠᙊ[browerNumber]._currentRowNUmber].Value = cv;
+                    Owner.resultsGrid[col.Key, Owner.browserJobs[browerNumber]._currentRowNUmber].Value = cv;
                 }
             } else
             {
                 // This branch runs when the URL was already seen. It rewrites the same row only if
                 // UpdateRow already assigned one (the row number is not -1) and the URL is still a
-                // key in ᙖᙊ. A URL seen before the row was assigned gets no write here.
-                if (Owner.ᙠᙊ[browerNumber]._currentRowNUmber != -1 && Owner.ᙖᙊ.ContainsKey(url))
+                // key in analyzedPageKeys. A URL seen before the row was assigned gets no write here.
+                if (Owner.browserJobs[browerNumber]._currentRowNUmber != -1 && Owner.analyzedPageKeys.ContainsKey(url))
                 {
-                    Owner.ᙏᙊ[StringConstants.dl, Owner.ᙠᙊ[browerNumber]._currentRowNUmber].Value = Owner.ᙠᙊ[browerNumber].bjf();
-                    foreach (KeyValuePair<string, string> col in Owner.ᝠᙊ)
+                    Owner.resultsGrid[StringConstants.dl, Owner.browserJobs[browerNumber]._currentRowNUmber].Value = Owner.browserJobs[browerNumber].CurrentAddress();
+                    foreach (KeyValuePair<string, string> col in Owner.pageValues)
                     {
                         string cv = col.Value.Replace("|", StringConstants.dn);
-                        foreach (Item t in Owner.ᝂᙊ.Where(x => x.Name == col.Key.Trim()))
+                        foreach (Item t in Owner.seoItems.Where(x => x.Name == col.Key.Trim()))
                         {
                             if (t.HasExtra)
                             {
-                                cv = Owner.ᡓᙉ(t.Details, cv);
+                                cv = Owner.FormatValue(t.Details, cv);
                                 break;
                             }
                         }
@@ -337,18 +338,19 @@ public partial class BrowserForm : Form
                         // same URL cannot wipe a value written earlier. Only non-blank values
                         // overwrite.
                         if (cv.Trim() != "")
-                            Owner.ᙏᙊ[col.Key, Owner.ᙠᙊ[browerNumber]._currentRowNUmber].Value = cv;
+                            Owner.resultsGrid[col.Key, Owner.browserJobs[browerNumber]._currentRowNUmber].Value = cv;
                     }
                 }
             }
         }
         internal void RefreshCount() {
-            Owner.lblSummary.Text = StringConstants.dq + Owner.ᙏᙊ.RowCount.ToString();
+            Owner.lblSummary.Text = StringConstants.dq + Owner.resultsGrid.RowCount.ToString();
             // This fires on every refresh while the row count is at or above the limit, not just
-            // once. For example, with ᥒᙉ = 100 and ᥦᙉ.Total = 50, ᡵᙉ runs from 150 rows on.
-            if (Owner.ᙏᙊ.RowCount >= Owner.ᥒᙉ + Owner.ᥦᙉ.Total)
+            // once. For example, with rowsBeforeRun = 100 and runStatistics.Total = 50, EndRun runs
+            // from 150 rows on.
+            if (Owner.resultsGrid.RowCount >= Owner.rowsBeforeRun + Owner.runStatistics.Total)
             {
-                Owner.ᡵᙉ();
+                Owner.EndRun();
             }
         }
     }
@@ -498,18 +500,18 @@ public partial class BrowserForm : Form
         public bool processed;
         public BrowserForm Owner;
         /// <summary>
-        /// The text result goes into the form's ᙙᙊ rather than this holder. A fault stores ""
+        /// The text result goes into the form's ScriptResult rather than this holder. A fault stores ""
         /// instead of leaving the old value.
         /// </summary>
         internal void OnTextTaskCompleted(Task<string> task) {
             Owner.BeginInvoke(new Action(() => {
                 if (task.Exception == null)
                 {
-                    Owner.ᙙᙊ = task.Result;
+                    Owner.ScriptResult = task.Result;
                 }
                 else
                 {
-                    Owner.ᙙᙊ = "";
+                    Owner.ScriptResult = "";
                 }
                 task.Dispose();
                 processed = true;
@@ -521,16 +523,16 @@ public partial class BrowserForm : Form
         public Task<string> task;
         public TextTaskState Holder;
         /// <summary>
-        /// This writes ᙙᙊ on the calling thread, with no BeginInvoke.
+        /// This writes ScriptResult on the calling thread, with no BeginInvoke.
         /// </summary>
         internal void ApplyText() {
             if (task.Exception == null)
             {
-                Holder.Owner.ᙙᙊ = task.Result;
+                Holder.Owner.ScriptResult = task.Result;
             }
             else
             {
-                Holder.Owner.ᙙᙊ = "";
+                Holder.Owner.ScriptResult = "";
             }
             task.Dispose();
             Holder.processed = true;

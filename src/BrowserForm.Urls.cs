@@ -35,11 +35,11 @@ public partial class BrowserForm : Form
     /// <summary>Adds each line's URL (the first field of a CSV line), skipping blanks and keys already listed.</summary>
     internal void ImportUrls(IEnumerable<string> lines)
     {
-        HashSet<string> keys = new HashSet<string>(urls.Select(ᡀ));
+        HashSet<string> keys = new HashSet<string>(urls.Select(UrlKey));
         foreach (string line in lines)
         {
             string url = DelegateCache.Instance.SplitCsvLine(line)[0].Trim();
-            if (url != "" && keys.Add(ᡀ(url))) urls.Add(url);
+            if (url != "" && keys.Add(UrlKey(url))) urls.Add(url);
         }
         UrlsChanged();
     }
@@ -52,8 +52,8 @@ public partial class BrowserForm : Form
 
     internal void RemoveUrls(string text)
     {
-        HashSet<string> keys = new HashSet<string>(text.Split('\n').Select(ᡀ));
-        urls.RemoveAll(url => keys.Contains(ᡀ(url)));
+        HashSet<string> keys = new HashSet<string>(text.Split('\n').Select(UrlKey));
+        urls.RemoveAll(url => keys.Contains(UrlKey(url)));
         UrlsChanged();
     }
 

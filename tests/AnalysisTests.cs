@@ -28,8 +28,8 @@ public class AnalysisTests
             Assert.Equal(new[] { "Page A", "About A", "a,b", "Head A" }, new[] { "Title", "Description", "Keywords", "H1" }.Select(c => Ui.Cell(form, rows["a"], c)));
             Assert.Equal(new[] { "Page B", "" }, new[] { "Title", "H1" }.Select(c => Ui.Cell(form, rows["b"], c)));
             Assert.Equal("", Ui.Cell(form, rows["missing"], "Title"));
-            Assert.Equal(form.lTotalIncomplete.ForeColor, form.ᙏᙊ.Rows[rows["missing"]].DefaultCellStyle.ForeColor);
-            Assert.Equal(form.lTotalCompleted.ForeColor, form.ᙏᙊ.Rows[rows["a"]].DefaultCellStyle.ForeColor);
+            Assert.Equal(form.lTotalIncomplete.ForeColor, form.resultsGrid.Rows[rows["missing"]].DefaultCellStyle.ForeColor);
+            Assert.Equal(form.lTotalCompleted.ForeColor, form.resultsGrid.Rows[rows["a"]].DefaultCellStyle.ForeColor);
             Assert.Equal("Completed: 2", form.lTotalCompleted.Text);
             Assert.Equal("Not Completed: 1", form.lTotalIncomplete.Text);
             Assert.Contains("\"Page A\",\"About A\",\"a,b\",\"Head A\"", File.ReadAllText(Path.Combine(form.outputFolder, BrowserForm.ResultsName)));
@@ -55,13 +55,13 @@ public class AnalysisTests
         using (Pages site = Site())
         using (BrowserForm form = Ui.Open())
         {
-            form.ᙏᙊ.Rows.Add();
+            form.resultsGrid.Rows.Add();
             Directory.CreateDirectory(form.outputFolder);
             File.WriteAllLines(Path.Combine(form.outputFolder, BrowserForm.ErrorListName), new[] { site.Root + "b", site.Root.ToUpper() + "B/" });
             Ui.RunToEnd(form, form.toolRefreshErrorURL);
-            Assert.Equal(2, form.ᙏᙊ.RowCount);
+            Assert.Equal(2, form.resultsGrid.RowCount);
             Assert.Equal("Page B", Ui.Cell(form, 1, "Title"));
-            Assert.Equal(1, form.ᥦᙉ.Skipped);
+            Assert.Equal(1, form.runStatistics.Skipped);
             Assert.Empty(File.ReadAllLines(Path.Combine(form.outputFolder, BrowserForm.ErrorListName)));
             Assert.Equal(3, File.ReadAllLines(Path.Combine(form.outputFolder, BrowserForm.ResultsName)).Length);
         }
@@ -78,7 +78,7 @@ public class AnalysisTests
             form.toolAnalysis.PerformClick();
             form.toolCancel.PerformClick();
             Ui.Until(() => !form.kworker.IsBusy && form.toolAnalysis.Enabled);
-            Assert.InRange(form.ᙏᙊ.RowCount, 0, 1);
+            Assert.InRange(form.resultsGrid.RowCount, 0, 1);
             Assert.True(File.Exists(Path.Combine(form.outputFolder, BrowserForm.ResultsName)));
         }
     }
@@ -141,7 +141,7 @@ public class AnalysisTests
             itemType.GetProperty("Code").SetValue(item, "//title");
             itemType.GetProperty("HasExtra").SetValue(item, true);
             itemType.GetProperty("Details").SetValue(item, details);
-            ((IList)typeof(BrowserForm).GetField("ᝂᙊ", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Add(item);
+            ((IList)typeof(BrowserForm).GetField("seoItems", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Add(item);
             form.ImportUrls(new[] { site.Root + "a" });
             Ui.RunToEnd(form, form.toolAnalysis);
             Assert.Equal("[Page A]", Ui.Cell(form, 0, "Title"));

@@ -28,14 +28,14 @@ public class BrowserPaneTests
             Open(form, site.Root + "one", false);
             Open(form, site.Root + "two", true);
             Open(form, site.Root + "one", false);
-            Assert.Equal(2, form.ᙏᙊ.RowCount);
+            Assert.Equal(2, form.resultsGrid.RowCount);
             Assert.Equal(new[] { "First", "Second" }, new[] { Ui.Cell(form, 0, "Title"), Ui.Cell(form, 1, "Title") });
             Assert.Equal(site.Root + "two", Ui.Cell(form, 1, StringConstants.de));
             form.toolBack.PerformClick();
             Ui.Until(() => form.webBrowserToolStripTextBox.Text == site.Root + "two" && form.toolForward.Enabled);
             form.toolForward.PerformClick();
             Ui.Until(() => form.webBrowserToolStripTextBox.Text == site.Root + "one" && !form.toolForward.Enabled);
-            Assert.Equal(2, form.ᙏᙊ.RowCount);
+            Assert.Equal(2, form.resultsGrid.RowCount);
         }
     }
 
@@ -51,7 +51,7 @@ public class BrowserPaneTests
             form.toolGo.PerformClick();
             Ui.Until(() => form.toolStripStatusLabel2.Text.Contains("404"));
             Ui.Until(() => !form.panelTransperent.Visible);
-            Assert.Equal(0, form.ᙏᙊ.RowCount);
+            Assert.Equal(0, form.resultsGrid.RowCount);
         }
     }
 
@@ -69,11 +69,11 @@ public class BrowserPaneTests
             using (form = Ui.Open(folder))
             {
                 Assert.Equal("window.stop();\nreturn 1;", form.stopScript);
-                form.ᙙᙊ = "old";
+                form.ScriptResult = "old";
                 form.ImportUrls(new[] { site.Root + "one" });
                 Ui.RunToEnd(form, form.toolAnalysis);
                 Ui.Until(() => form.label10.Text == "");
-                Assert.Equal("", form.ᙙᙊ);
+                Assert.Equal("", form.ScriptResult);
             }
         }
     }

@@ -51,7 +51,7 @@ internal static class Ui
 
     public static string Cell(BrowserForm form, int row, string column)
     {
-        return Convert.ToString(form.ᙏᙊ[column, row].Value);
+        return Convert.ToString(form.resultsGrid[column, row].Value);
     }
 }
 

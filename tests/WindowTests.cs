@@ -10,8 +10,8 @@ public class WindowTests
     {
         using (BrowserForm form = Ui.Open())
         {
-            Assert.Equal(new[] { StringConstants.de, "Title", "Description", "Keywords", "H1" }, form.ᙏᙊ.Columns.Cast<DataGridViewColumn>().Select(c => c.Name));
-            Assert.Same(form.splitContainer1.Panel1, form.ᙏᙊ.Parent);
+            Assert.Equal(new[] { StringConstants.de, "Title", "Description", "Keywords", "H1" }, form.resultsGrid.Columns.Cast<DataGridViewColumn>().Select(c => c.Name));
+            Assert.Same(form.splitContainer1.Panel1, form.resultsGrid.Parent);
             Assert.Same(form.toolStripContainer1.ContentPanel, form.browser.Parent);
             Assert.Equal(StringConstants.dq + "0", form.lblSummary.Text);
             Assert.Equal("Threads: 2", form.label19.Text);
