@@ -93,13 +93,13 @@ public partial class BrowserForm : Form
         }
         Invoke(new Action(() => {
             pageValues = values;
-            BrowserRowWriter writer = new BrowserRowWriter { Owner = this, browerNumber = job.Number };
+            BrowserRowWriter writer = new BrowserRowWriter { Owner = this, browserNumber = job.Number };
             writer.UpdateRow();
             if (job.Error == null) runStatistics.Found++; else { runStatistics.Failed++; errorUrls.Add(job.CurrentAddress()); }
-            if (job._currentRowNUmber != -1)
+            if (job._currentRowNumber != -1)
             {
-                resultsGrid.Rows[job._currentRowNUmber].Tag = job.Error == null;
-                ColourRow(resultsGrid.Rows[job._currentRowNUmber]);
+                resultsGrid.Rows[job._currentRowNumber].Tag = job.Error == null;
+                ColourRow(resultsGrid.Rows[job._currentRowNumber]);
             }
             writer.RefreshCount();
         }));

@@ -13,7 +13,7 @@ public partial class BrowserForm : Form
     private sealed class BrowserJob
     {
         /// <summary>-1 until the page this browser loaded has a row.</summary>
-        public int _currentRowNUmber = -1;
+        public int _currentRowNumber = -1;
         public readonly int Number;
         public readonly ChromiumWebBrowser Browser = new ChromiumWebBrowser("");
         public string Source;
@@ -38,7 +38,7 @@ public partial class BrowserForm : Form
             string url;
             if (!queue.TryDequeue(out url)) return null;
             address = url;
-            _currentRowNUmber = -1;
+            _currentRowNumber = -1;
             Error = null;
             Browser.Load(url);
             loaded.WaitOne();

@@ -228,25 +228,25 @@ public partial class BrowserForm : Form
     }
     private sealed class ParentCodeClosure
     {
-        public BrowserForm.Item Parent4;
+        public BrowserForm.Item Parent;
         public Func<BrowserForm.Item, bool> ParentMatcher;
         /// <summary>
-        /// An item matches when its Code equals Parent4's Name, compared ordinally and
+        /// An item matches when its Code equals Parent's Name, compared ordinally and
         /// case-sensitively.
         /// </summary>
-        internal bool MatchesParent(BrowserForm.Item c) { return c.Code == Parent4.Name; }
-        internal bool MatchesParentOne(BrowserForm.Item x) { return x.Code == Parent4.Name; }
-        internal bool MatchesParentTwo(BrowserForm.Item c) { return c.Code == Parent4.Name; }
+        internal bool MatchesParent(BrowserForm.Item c) { return c.Code == Parent.Name; }
+        internal bool MatchesParentOne(BrowserForm.Item x) { return x.Code == Parent.Name; }
+        internal bool MatchesParentTwo(BrowserForm.Item c) { return c.Code == Parent.Name; }
     }
     private sealed class ParentNameClosure
     {
-        public BrowserForm.Item Parent5;
+        public BrowserForm.Item Parent;
         /// <summary>
-        /// An item matches when its Code equals Parent5's Name, compared ordinally and
+        /// An item matches when its Code equals Parent's Name, compared ordinally and
         /// case-sensitively.
         /// </summary>
-        internal bool MatchesParentName(BrowserForm.Item x) { return x.Code == Parent5.Name; }
-        internal bool MatchesParentNameTwo(BrowserForm.Item c) { return c.Code == Parent5.Name; }
+        internal bool MatchesParentName(BrowserForm.Item x) { return x.Code == Parent.Name; }
+        internal bool MatchesParentNameTwo(BrowserForm.Item c) { return c.Code == Parent.Name; }
     }
     private sealed class BrowserRowWriter
     {
@@ -254,7 +254,7 @@ public partial class BrowserForm : Form
         /// <summary>
         /// This is the index into browserJobs of the browser whose row UpdateRow writes.
         /// </summary>
-        public int browerNumber;
+        public int browserNumber;
         internal void AddRow() {
             string url = Owner.CurrentPageKey();
             // The empty check runs first, so an empty URL never becomes a key in openedPageKeys and
@@ -288,18 +288,18 @@ public partial class BrowserForm : Form
         }
         internal void UpdateRow() {
             // The dedup key is the UrlKey result, but the row shows the raw CurrentAddress() value.
-            string url = Owner.UrlKey(Owner.browserJobs[browerNumber].CurrentAddress());
+            string url = Owner.UrlKey(Owner.browserJobs[browserNumber].CurrentAddress());
             // Only the first call for a URL that TryAdd accepts writes every column. Later calls
             // for that URL go to the else branch, which only fills in values.
             if (Owner.analyzedPageKeys.TryAdd(url, false))
             {
                 // -1 means this browser has no row yet. The row index is then kept on the browser,
                 // so later updates for it land on the same row.
-                if (Owner.browserJobs[browerNumber]._currentRowNUmber == -1)
+                if (Owner.browserJobs[browserNumber]._currentRowNumber == -1)
                 {
-                    Owner.browserJobs[browerNumber]._currentRowNUmber = Owner.resultsGrid.Rows.Add();
+                    Owner.browserJobs[browserNumber]._currentRowNumber = Owner.resultsGrid.Rows.Add();
                 }
-                Owner.resultsGrid[StringConstants.dh, Owner.browserJobs[browerNumber]._currentRowNUmber].Value = Owner.browserJobs[browerNumber].CurrentAddress();
+                Owner.resultsGrid[StringConstants.dh, Owner.browserJobs[browserNumber]._currentRowNumber].Value = Owner.browserJobs[browserNumber].CurrentAddress();
                 foreach (KeyValuePair<string, string> col in Owner.pageValues)
                 {
                     string cv = col.Value.Replace("|", StringConstants.dj);
@@ -313,16 +313,16 @@ public partial class BrowserForm : Form
                     }
                     // Values are written here without the newline and semicolon replacement that
                     // AddRow applies.
-                    Owner.resultsGrid[col.Key, Owner.browserJobs[browerNumber]._currentRowNUmber].Value = cv;
+                    Owner.resultsGrid[col.Key, Owner.browserJobs[browserNumber]._currentRowNumber].Value = cv;
                 }
             } else
             {
                 // This branch runs when the URL was already seen. It rewrites the same row only if
                 // UpdateRow already assigned one (the row number is not -1) and the URL is still a
                 // key in analyzedPageKeys. A URL seen before the row was assigned gets no write here.
-                if (Owner.browserJobs[browerNumber]._currentRowNUmber != -1 && Owner.analyzedPageKeys.ContainsKey(url))
+                if (Owner.browserJobs[browserNumber]._currentRowNumber != -1 && Owner.analyzedPageKeys.ContainsKey(url))
                 {
-                    Owner.resultsGrid[StringConstants.dl, Owner.browserJobs[browerNumber]._currentRowNUmber].Value = Owner.browserJobs[browerNumber].CurrentAddress();
+                    Owner.resultsGrid[StringConstants.dl, Owner.browserJobs[browserNumber]._currentRowNumber].Value = Owner.browserJobs[browserNumber].CurrentAddress();
                     foreach (KeyValuePair<string, string> col in Owner.pageValues)
                     {
                         string cv = col.Value.Replace("|", StringConstants.dn);
@@ -338,7 +338,7 @@ public partial class BrowserForm : Form
                         // same URL cannot wipe a value written earlier. Only non-blank values
                         // overwrite.
                         if (cv.Trim() != "")
-                            Owner.resultsGrid[col.Key, Owner.browserJobs[browerNumber]._currentRowNUmber].Value = cv;
+                            Owner.resultsGrid[col.Key, Owner.browserJobs[browserNumber]._currentRowNumber].Value = cv;
                     }
                 }
             }
