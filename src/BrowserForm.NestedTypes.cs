@@ -216,37 +216,37 @@ public partial class BrowserForm : Form
     }
     private sealed class ItemCodeClosure
     {
-        public BrowserForm.Item Target;
-        public Func<BrowserForm.Item, bool> Matcher;
+        public Item Target;
+        public Func<Item, bool> Matcher;
         /// <summary>
         /// An item matches when its Code equals the target's Name. The string == comparison is
         /// ordinal and case-sensitive.
         /// </summary>
-        internal bool MatchesTarget(BrowserForm.Item c) { return c.Code == Target.Name; }
-        internal bool MatchesTargetOne(BrowserForm.Item x) { return x.Code == Target.Name; }
-        internal bool MatchesTargetTwo(BrowserForm.Item c) { return c.Code == Target.Name; }
+        internal bool MatchesTarget(Item c) { return c.Code == Target.Name; }
+        internal bool MatchesTargetOne(Item x) { return x.Code == Target.Name; }
+        internal bool MatchesTargetTwo(Item c) { return c.Code == Target.Name; }
     }
     private sealed class ParentCodeClosure
     {
-        public BrowserForm.Item Parent;
-        public Func<BrowserForm.Item, bool> ParentMatcher;
+        public Item Parent;
+        public Func<Item, bool> ParentMatcher;
         /// <summary>
         /// An item matches when its Code equals Parent's Name, compared ordinally and
         /// case-sensitively.
         /// </summary>
-        internal bool MatchesParent(BrowserForm.Item c) { return c.Code == Parent.Name; }
-        internal bool MatchesParentOne(BrowserForm.Item x) { return x.Code == Parent.Name; }
-        internal bool MatchesParentTwo(BrowserForm.Item c) { return c.Code == Parent.Name; }
+        internal bool MatchesParent(Item c) { return c.Code == Parent.Name; }
+        internal bool MatchesParentOne(Item x) { return x.Code == Parent.Name; }
+        internal bool MatchesParentTwo(Item c) { return c.Code == Parent.Name; }
     }
     private sealed class ParentNameClosure
     {
-        public BrowserForm.Item Parent;
+        public Item Parent;
         /// <summary>
         /// An item matches when its Code equals Parent's Name, compared ordinally and
         /// case-sensitively.
         /// </summary>
-        internal bool MatchesParentName(BrowserForm.Item x) { return x.Code == Parent.Name; }
-        internal bool MatchesParentNameTwo(BrowserForm.Item c) { return c.Code == Parent.Name; }
+        internal bool MatchesParentName(Item x) { return x.Code == Parent.Name; }
+        internal bool MatchesParentNameTwo(Item c) { return c.Code == Parent.Name; }
     }
     private sealed class BrowserRowWriter
     {
@@ -344,7 +344,7 @@ public partial class BrowserForm : Form
             }
         }
         internal void RefreshCount() {
-            Owner.lblSummary.Text = StringConstants.dq + Owner.resultsGrid.RowCount.ToString();
+            Owner.lblSummary.Text = StringConstants.dq + Owner.resultsGrid.RowCount;
             // This fires on every refresh while the row count is at or above the limit, not just
             // once. For example, with rowsBeforeRun = 100 and runStatistics.Total = 50, EndRun runs
             // from 150 rows on.
@@ -382,7 +382,7 @@ public partial class BrowserForm : Form
         /// <summary>
         /// The comparison is exact, with no trimming, unlike the column closures.
         /// </summary>
-        internal bool MatchesRecord(Item x) { return x.Name == rec.Key.ToString(); }
+        internal bool MatchesRecord(Item x) { return x.Name == rec.Key; }
     }
     private sealed class ColumnNameMatch
     {
@@ -394,13 +394,13 @@ public partial class BrowserForm : Form
     {
         public KeyValuePair<string, string> Pair;
         public Func<Item, bool> Matcher;
-        internal bool MatchesPair(Item x) { return x.Name == Pair.Key.ToString(); }
+        internal bool MatchesPair(Item x) { return x.Name == Pair.Key; }
     }
     private sealed class RecordMatchClosure
     {
         public KeyValuePair<string, string> rec;
         public Func<Item, bool> Matcher;
-        internal bool MatchesRecordOne(Item x) { return x.Name == rec.Key.ToString(); }
+        internal bool MatchesRecordOne(Item x) { return x.Name == rec.Key; }
     }
     private sealed class IntTaskState
     {
