@@ -512,7 +512,7 @@ public partial class BrowserForm : Form {
         nowToolStripMenuItem.Font = new Font("Segoe UI", 8.25F, ((FontStyle)(FontStyle.Bold | FontStyle.Italic)), GraphicsUnit.Point, (byte)0);
         nowToolStripMenuItem.ForeColor = Color.White;
         nowToolStripMenuItem.Image = ASTWebExtractor.Properties.Resources.button;
-        nowToolStripMenuItem.Name = "releaseNotesToolStripMenuItem1";
+        nowToolStripMenuItem.Name = "nowToolStripMenuItem";
         nowToolStripMenuItem.Size = new Size(66, 21);
         nowToolStripMenuItem.Text = "Now!";
         nowToolStripMenuItem.ToolTipText = "Click to get at least 1500 SEO site visitors within 24 hours! Only $21.99";
@@ -526,7 +526,7 @@ public partial class BrowserForm : Form {
         lblSummary.Font = new Font("Segoe UI", 8.25F, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
         lblSummary.ForeColor = Color.SeaGreen;
         lblSummary.Location = new Point(724, 431);
-        lblSummary.Name = "label1";
+        lblSummary.Name = "lblSummary";
         lblSummary.Size = new Size(36, 13);
         lblSummary.TabIndex = 16;
         lblSummary.Text = "label1";
