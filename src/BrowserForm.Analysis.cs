@@ -144,7 +144,7 @@ public partial class BrowserForm : Form
     /// <summary>The thread buttons keep 1 to 10 loading browsers.</summary>
     private static int ThreadBound(int count) { return Math.Max(1, Math.Min(10, count)); }
 
-    private void okToolStripMenuItem_Click(object sender, EventArgs e)
+    private void toolSelectFolder_Click(object sender, EventArgs e)
     {
         using (FolderBrowserDialog dialog = new FolderBrowserDialog { SelectedPath = outputFolder })
         {

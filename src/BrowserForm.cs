@@ -368,7 +368,7 @@ public partial class BrowserForm : Form {
         toolSelectFolder.Name = "toolSelectFolder";
         toolSelectFolder.Size = new Size(234, 38);
         toolSelectFolder.Text = "&Select output folder...";
-        toolSelectFolder.Click += new EventHandler(okToolStripMenuItem_Click);
+        toolSelectFolder.Click += new EventHandler(toolSelectFolder_Click);
         // 
         // toolStripSeparator5
         // 
